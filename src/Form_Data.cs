@@ -1,17 +1,19 @@
 using System.Diagnostics;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net;
 
 namespace PROconfigTool
 {
     /// <summary>
     /// Process-wide state shared by every form. Bools start false, numbers start at zero, and
-    /// strings, arrays and objects start null until some code sets them.
+    /// strings, arrays and objects start null until some code sets them; Tool_DownloadLink starts
+    /// empty.
     /// </summary>
     public static class Form_Data
     { 
         //公告数据
-        public static List<string> Tool_DownloadLink;//下载链接
+        public static List<string> Tool_DownloadLink = new List<string>();//下载链接
 
         //服务器数据
         public static bool Server_Aliver { get; set; }//服务器在线
@@ -56,7 +58,7 @@ namespace PROconfigTool
                 // never reaches later readers.
                 string[] array = new string[]
                 {
-                    "260-PROconfigTool-Primary-05111135",
+                    ConfigurationManager.AppSettings["APIServer_ListAddress"] ?? "260-PROconfigTool-Primary-05111135",
                 };
                 return array;
             }
