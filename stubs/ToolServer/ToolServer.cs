@@ -83,31 +83,28 @@ public class ToolServer : IDisposable
         if (path == "/pubg_optimization_version.php")
         {
             string[] release = File.ReadAllLines(Path.Combine(folder, "release.txt"));
-            Send(response, "application/json", new JObject(
+            SendJson(response, new JObject(
                 new JProperty("news", string.Join("<br>", release.Skip(1))),
                 new JProperty("last_can_use_release", release[0].Trim()),
-                new JProperty("update_link", new JArray(UpdateNodes.Select(node => address + "update/" + node + "/Update.zip")))).ToString());
+                new JProperty("update_link", new JArray(UpdateNodes.Select(node => address + "update/" + node + "/Update.zip")))));
         }
         else if (UpdateNodes.Any(node => path == "/update/" + node + "/Update.zip"))
         {
             string zip = Path.GetTempFileName();
             File.Delete(zip);
             ZipFile.CreateFromDirectory(Path.Combine(folder, "update-package"), zip);
-            byte[] bytes = File.ReadAllBytes(zip);
+            Send(response, "application/zip", File.ReadAllBytes(zip));
             File.Delete(zip);
-            response.ContentType = "application/zip";
-            response.ContentLength64 = bytes.Length;
-            response.OutputStream.Write(bytes, 0, bytes.Length);
         }
         else if (path == "/pubg_auth.php")
         {
-            Send(response, "application/json", new JObject(new JProperty("vip_access", "0"), new JProperty("quick_ring", "0")).ToString());
+            SendJson(response, new JObject(new JProperty("vip_access", "0"), new JProperty("quick_ring", "0")));
         }
         else if (path == "/pubg_auth_banned.php")
         {
             string[] banned = File.ReadAllLines(Path.Combine(folder, "banned.txt")).Select(line => line.Trim()).Where(line => line.Length > 0 && !line.StartsWith("#")).ToArray();
             bool isBanned = banned.Contains(request.QueryString["user_id"]) || banned.Contains(request.QueryString["hw_id"]);
-            Send(response, "application/json", new JObject(new JProperty("banned", isBanned ? "true" : "false")).ToString());
+            SendJson(response, new JObject(new JProperty("banned", isBanned ? "true" : "false")));
         }
         else
         {
@@ -115,10 +112,14 @@ public class ToolServer : IDisposable
         }
     }
 
-    private static void Send(HttpListenerResponse response, string contentType, string text)
+    private static void SendJson(HttpListenerResponse response, JObject json)
     {
-        byte[] bytes = Encoding.UTF8.GetBytes(text);
-        response.ContentType = contentType + "; charset=utf-8";
+        Send(response, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(json.ToString()));
+    }
+
+    private static void Send(HttpListenerResponse response, string contentType, byte[] bytes)
+    {
+        response.ContentType = contentType;
         response.ContentLength64 = bytes.Length;
         response.OutputStream.Write(bytes, 0, bytes.Length);
     }
