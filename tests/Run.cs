@@ -14,7 +14,8 @@ namespace PROconfigTool.Tests
     // main window. Settings and key files go to a folder of the tests' own.
     internal static class Run
     {
-        public const string Address = "http://127.0.0.1:8136";
+        // The tool server address the program reads from the tests' App.config.
+        public static readonly string Address = Form_Data.APIServer_ListAddress[0];
 
         static Run()
         {
