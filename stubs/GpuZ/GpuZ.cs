@@ -8,14 +8,9 @@ using System.Xml;
 
 internal static class GpuZ
 {
-    private static int Main(string[] args)
+    private static void Main(string[] args)
     {
         int dump = Array.IndexOf(args, "-dump");
-        if (dump < 0 || dump + 1 >= args.Length)
-        {
-            Console.Error.WriteLine("usage: gpu_z_2.70.exe -dump FILE [-minimized]");
-            return 1;
-        }
         string cards = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gpu_z_cards.txt");
         using (XmlWriter writer = XmlWriter.Create(args[dump + 1], new XmlWriterSettings { Indent = true }))
         {
@@ -32,6 +27,5 @@ internal static class GpuZ
             }
             writer.WriteEndElement();
         }
-        return 0;
     }
 }

@@ -43,7 +43,7 @@ namespace System.Management
             foreach (var socket in blocks.GroupBy(b => Field(b, "physical id") ?? "0"))
             {
                 var first = socket.First();
-                string name = Field(first, "model name") ?? Field(first, "Hardware")
+                string name = Field(first, "model name")
                     ?? RuntimeInformation.OSArchitecture + " CPU implementer " + Field(first, "CPU implementer") + " part " + Field(first, "CPU part");
                 int logical = socket.Count();
                 int cores = Field(first, "core id") == null ? logical : socket.Select(b => Field(b, "core id")).Distinct().Count();
