@@ -68,6 +68,10 @@ namespace PROconfigTool
                 catch (WebException exception)
                 {
                     Form_Data.Response = exception.Response as HttpWebResponse;
+                    if (Form_Data.Response != null)
+                    {
+                        Form_Data.Response.Close();
+                    }
                     if ((serverIndex + 1) == serverCount)
                     {
                         Form_Update.Call_Update_RichTextBox("RichTextBox_UpdateStatus", "檢查更新失敗 - 這可能是因為優化伺服器正在維護, 或你的電腦網絡異常.\n");

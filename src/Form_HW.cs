@@ -78,6 +78,7 @@ namespace PROconfigTool
             // GPU-Z writes gpuz.xml only when it finishes, so the file is read after the process
             // exits.
             p.WaitForExit();
+            p.Dispose();
 
             int bestIndex = 0;
             int cardIndex = 0;

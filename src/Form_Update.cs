@@ -34,6 +34,7 @@ namespace PROconfigTool
                     WindowStyle = ProcessWindowStyle.Normal
                 });
                 Close();
+                return;
             }
             ComboBox_UpdateServer.SelectedIndex = 0;
             Form_Function.Network_CDN_SelectAndConnect();
@@ -154,9 +155,14 @@ namespace PROconfigTool
         private void Completed(object sender, AsyncCompletedEventArgs e)
         {
             sw.Reset();
+            Button_Update.Enabled = true;
             if (e.Cancelled)
             {
                 RichTextBox_UpdateStatus.Text += "下載已取消.\n";
+            }
+            else if (e.Error != null)
+            {
+                RichTextBox_UpdateStatus.Text += "下載失敗: " + e.Error.Message + "\n";
             }
             else
             {
@@ -180,6 +186,7 @@ namespace PROconfigTool
             else
             {
                 RichTextBox_UpdateStatus.Text += "正在更新版本...\n";
+                Button_Update.Enabled = false;
                 DownloadFile();
             }
         }

@@ -34,6 +34,20 @@ namespace PROconfigTool.Tests
         }
 
         [Fact]
+        public void FailedDownloadIsReported()
+        {
+            // The tests' server has no update-package folder, so the download answers with an error.
+            using (Run.Server("V_5.6.0_20250601"))
+            using (Form_Update form = Run.CheckForUpdate())
+            {
+                RichTextBox status = Run.Find<RichTextBox>(form, "RichTextBox_UpdateStatus");
+                Run.Find<Button>(form, "Button_Update").PerformClick();
+                Run.Pump(() => status.Text.Contains("下載"));
+                Assert.Contains("正在更新版本...\n下載失敗: ", status.Text);
+            }
+        }
+
+        [Fact]
         public void ServerDownLeavesStartDisabled()
         {
             using (Form_Update form = Run.CheckForUpdate())
