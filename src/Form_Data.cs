@@ -42,10 +42,10 @@ namespace PROconfigTool
 
         //硬件识别
         public static int gCPUCore {get; set;}//获取CPU核心数
-        public static int Int32_0 { get; set; }
+        public static int gCPUThread { get; set; }
         public static double gRam{get; set;}//获取总内存（单位G）
         public static double gFreeRam { get; set; }//获取可用内存（单位G）
-        public static int Int32_1 { get; set; }
+        public static int gGPUShader { get; set; }
         public static int gGPURam { get; set; }//获取GPU内存（单位M）
 
         //服务器匹配(预留功能，目前做单服务器使用)

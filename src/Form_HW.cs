@@ -20,16 +20,16 @@ namespace PROconfigTool
             foreach (ManagementObject mo in new ManagementObjectSearcher("Select * from Win32_Processor").Get())
             {
                 Form_Data.gCPUCore += int.Parse(mo["NumberOfCores"].ToString());
-                Form_Data.Int32_0 += int.Parse(mo["NumberOfLogicalProcessors"].ToString());
+                Form_Data.gCPUThread += int.Parse(mo["NumberOfLogicalProcessors"].ToString());
 
                 Form_Data.gCPUName = mo["name"].ToString();
             }
 
             Form_Main.Call_Update_Label("Label_CpuName", Form_Data.gCPUName);
-            Form_Main.Call_Update_Label("Label_CpuCore", Form_Data.gCPUCore + " 核心, " + Form_Data.Int32_0 + " 線程");
+            Form_Main.Call_Update_Label("Label_CpuCore", Form_Data.gCPUCore + " 核心, " + Form_Data.gCPUThread + " 線程");
             // Gives gCPUUsge one slot per logical processor, so it has to run after the totals
             // above are summed.
-            Array.Resize(ref Form_Data.gCPUUsge, Form_Data.Int32_0);
+            Array.Resize(ref Form_Data.gCPUUsge, Form_Data.gCPUThread);
 
             /* ***************************************
              * Get Total Physical Visible Memory Size
@@ -104,16 +104,16 @@ namespace PROconfigTool
                 int num2 = int.Parse(xmlNode.InnerText);
 
                 // The comparison is strict, so on a tie the earlier card is kept; if no card beats
-                // the starting Int32_1, card 0 is used.
-                if (num2 > Form_Data.Int32_1) {
-                    Form_Data.Int32_1 = num2;
+                // the starting gGPUShader, card 0 is used.
+                if (num2 > Form_Data.gGPUShader) {
+                    Form_Data.gGPUShader = num2;
                     bestIndex = cardIndex;
                 }
 
                 cardIndex++;
             }
 
-            Form_Main.Call_Update_Label("Label_GpuShader", Form_Data.Int32_1.ToString());
+            Form_Main.Call_Update_Label("Label_GpuShader", Form_Data.gGPUShader.ToString());
 
             // The name, memsize and memtype lists are matched to bestIndex by position, which
             // works only if every card has each element.
@@ -188,10 +188,10 @@ namespace PROconfigTool
 
         public static void LowHW_Limit()
         {
-            if (Form_Data.gCPUCore != Form_Data.Int32_0)
+            if (Form_Data.gCPUCore != Form_Data.gCPUThread)
             {
             }
-            else if (Form_Data.Int32_0 < 6)
+            else if (Form_Data.gCPUThread < 6)
             {
             }
         }

@@ -17,7 +17,7 @@ namespace PROconfigTool.Tests
                 "Radeon Small | 512 | 2048 | GDDR5",
                 "NVIDIA Big | 2560 | 8192 | GDDR6",
             });
-            Form_Data.Int32_1 = 0;
+            Form_Data.gGPUShader = 0;
             using (Run.Server(Form_Data.Tool_Version))
             using (Form_Main form = Run.OpenMain())
             {
