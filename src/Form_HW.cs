@@ -93,20 +93,18 @@ namespace PROconfigTool
 
             foreach (XmlNode xmlNode in xmlDocument.DocumentElement.SelectNodes("/gpuz_dump/card/numshadersunified"))
             {
-                int num;
+                int shaderCount;
 
                 // A shader count that is not a number ends the whole program with exit code 1.
-                if (!int.TryParse(xmlNode.InnerText, out num)) {
+                if (!int.TryParse(xmlNode.InnerText, out shaderCount)) {
                     MessageBox.Show("GPU Error", "GPU Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Environment.Exit(1);
                 }
 
-                int num2 = int.Parse(xmlNode.InnerText);
-
                 // The comparison is strict, so on a tie the earlier card is kept; if no card beats
                 // the starting gGPUShader, card 0 is used.
-                if (num2 > Form_Data.gGPUShader) {
-                    Form_Data.gGPUShader = num2;
+                if (shaderCount > Form_Data.gGPUShader) {
+                    Form_Data.gGPUShader = shaderCount;
                     bestIndex = cardIndex;
                 }
 
