@@ -43,8 +43,7 @@ namespace PROconfigTool
             {
                 Size = new Size(900, SystemInformation.VirtualScreen.Height - 120);
             }
-            RichTextBox bl = RichTextBox_UpdateStatus;
-            bl.Text = bl.Text + "當前優化版本: " + Form_Data.Tool_Version + "\n";
+            RichTextBox_UpdateStatus.Text += "當前優化版本: " + Form_Data.Tool_Version + "\n";
             if (Form_Data.Server_Aliver)
             {
                 CallUpdate();
@@ -90,8 +89,7 @@ namespace PROconfigTool
 
         public void CallLang()
         {
-            int num = Form_Lang.Lang_AutoDetect();
-            switch (num)
+            switch (Form_Lang.Lang_AutoDetect())
             {
                 case 0:
                     ComboBox_LangSelect.SelectedIndex = 0;
@@ -113,8 +111,7 @@ namespace PROconfigTool
                 Button_Update.Enabled = true;
                 Button_Update.Text = "更新";
                 Form_Data.Tool_NeedUpdate = true;
-                RichTextBox bl = RichTextBox_UpdateStatus;
-                bl.Text = bl.Text + "伺服器優化版本: " + Form_Data.Server_Version + " - 請執行更新!\n";
+                RichTextBox_UpdateStatus.Text += "伺服器優化版本: " + Form_Data.Server_Version + " - 請執行更新!\n";
             }
             else
             {
@@ -127,9 +124,7 @@ namespace PROconfigTool
 
         public void DownloadFile()
         {
-            WebClient webClient;
-            Download_Client = webClient = new WebClient();
-            using (webClient)
+            using (Download_Client = new WebClient())
             {
                 Download_Client.DownloadFileCompleted += Completed;
                 Download_Client.DownloadProgressChanged += ProgressChanged;
@@ -149,7 +144,7 @@ namespace PROconfigTool
         private void ProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             ProgressBar_Download.Value = e.ProgressPercentage;
-            Label_DownloadStatus.Text = string.Format("{0}MB / {1}MB - {2}KB/s", ((double)e.BytesReceived / 1024.0 / 1024.0).ToString("0.000"), ((double)e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.000"), ((double)e.BytesReceived / 1024.0 / this.sw.Elapsed.TotalSeconds).ToString("0.00"));
+            Label_DownloadStatus.Text = string.Format("{0}MB / {1}MB - {2}KB/s", (e.BytesReceived / 1024.0 / 1024.0).ToString("0.000"), (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.000"), (e.BytesReceived / 1024.0 / this.sw.Elapsed.TotalSeconds).ToString("0.00"));
         }
 
         private void Completed(object sender, AsyncCompletedEventArgs e)
