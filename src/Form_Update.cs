@@ -52,9 +52,9 @@ namespace PROconfigTool
 
         private static bool GetDotNetVerOver46()
         {
-            using (RegistryKey el = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full\\"))
+            using (RegistryKey ndpKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full\\"))
             {
-                int releaseKey = Convert.ToInt32(el.GetValue("Release"));
+                int releaseKey = Convert.ToInt32(ndpKey.GetValue("Release"));
                 return Form_Update.CheckFor45DotVersion(releaseKey);
             }
         }
@@ -189,21 +189,21 @@ namespace PROconfigTool
         public void Call_UpdateEXE()
         {
             RichTextBox_UpdateStatus.Text += "正在解壓更新檔...\n";
-            string text = AppDomain.CurrentDomain.BaseDirectory + "update\\";
-            if (Directory.Exists(text))
+            string updateFolder = AppDomain.CurrentDomain.BaseDirectory + "update\\";
+            if (Directory.Exists(updateFolder))
             {
-                Directory.Delete(text, true);
+                Directory.Delete(updateFolder, true);
             }
-            ZipFile.ExtractToDirectory(AppDomain.CurrentDomain.BaseDirectory + "Update.zip", text);
-            string text2 = text + "Update.exe";
-            if (!File.Exists(text2))
+            ZipFile.ExtractToDirectory(AppDomain.CurrentDomain.BaseDirectory + "Update.zip", updateFolder);
+            string updateExe = updateFolder + "Update.exe";
+            if (!File.Exists(updateExe))
             {
                 RichTextBox_UpdateStatus.Text += "錯誤: Update.exe 不存在\n";
             }
             else
             {
                 Thread.Sleep(1000);
-                Process.Start(new ProcessStartInfo(text2)
+                Process.Start(new ProcessStartInfo(updateExe)
                 {
                     WindowStyle = ProcessWindowStyle.Normal
                 });
@@ -223,13 +223,13 @@ namespace PROconfigTool
             }
             else
             {
-                Form_Update.CallBack_ComboBox_Enable(Form_Update.Form_This.Controls.Find(Name, true).FirstOrDefault<Control>() as RichTextBox, Text);
+                Form_Update.CallBack_RichTextBox_AppendText(Form_Update.Form_This.Controls.Find(Name, true).FirstOrDefault<Control>() as RichTextBox, Text);
             }
         }
 
-        public static void CallBack_ComboBox_Enable(RichTextBox RichTextBoxName, string Text)
+        public static void CallBack_RichTextBox_AppendText(RichTextBox TargetBox, string Text)
         {
-            RichTextBoxName.Text += Text;
+            TargetBox.Text += Text;
         }
 
         private void Button_StartOld_Click(object sender, EventArgs e)
