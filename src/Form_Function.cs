@@ -92,8 +92,7 @@ namespace PROconfigTool
             Form_Data.Server_Version = Convert.ToString(d.last_can_use_release);
             foreach (dynamic link in d.update_link)
             {
-                string item = (string) link;
-                Form_Data.Tool_DownloadLink.Add(item);
+                Form_Data.Tool_DownloadLink.Add((string) link);
             }
             Form_Data.Server_Aliver = true;
         }
